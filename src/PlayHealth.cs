@@ -1,0 +1,5 @@
+using UnityEngine;
+
+//the player's script
+public class PlayHealth : MonoBehaviour {
+}

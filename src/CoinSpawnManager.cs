@@ -16,8 +16,7 @@ public class CoinSpawnManager : MonoBehaviour {
 	
 	void Spawn ()
 	{//looking if the number of active coins allows another one
-		// With <= the count can reach maxCoins + 1, e.g. 6 with the default 5.
-		if (CoinsManager.GetActiveCoins() <= maxCoins) {	
+		if (CoinsManager.GetActiveCoins() < maxCoins) {	
 			// Find a random index between zero and one less than the number of spawn points.
 			int spawnPointIndex = Random.Range (0, spawnPoints.Length);
 			

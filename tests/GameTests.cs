@@ -33,6 +33,8 @@ public class GameTests {
 
 	[Fact]
 	public void MaxCoinsAppearNearSpawnPoints() {
+		Assert.Equal(5, CoinsManager.GetActiveCoins());
+		Assert.Equal(5, CoinsPlaced().Length);
 		foreach (Transform coin in CoinsPlaced()) {
 			Vector3 point = coinSpawner.spawnPoints[coin.position.x < 5 ? 0 : 1].position;
 			Assert.InRange(coin.position.x - point.x, -2f, 2f);

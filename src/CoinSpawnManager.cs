@@ -29,14 +29,13 @@ public class CoinSpawnManager : MonoBehaviour {
 	
 	}
 	
-	IEnumerator instantiateCoins(Vector3 zomPos) {
+	IEnumerator instantiateCoins(Vector3 spawnPosition) {
 		// Spawn counts the coin immediately, so coins still waiting here already block further
 		// spawns.
 		yield return new WaitForSeconds (0.3f);
-		Vector3 zombieposition = zomPos;
 		// Within 2 units in x and z, 1 unit up: (0,0,0) may give (1.5,1,-0.7).
-		Vector3 coinPosition = new Vector3 (zombieposition.x + Random.Range (-2f, 2f),
-		                                   zombieposition.y+1f, zombieposition.z + Random.Range (-2f, 2f));//places the coin randomly near the spawn point
+		Vector3 coinPosition = new Vector3 (spawnPosition.x + Random.Range (-2f, 2f),
+		                                   spawnPosition.y+1f, spawnPosition.z + Random.Range (-2f, 2f));//places the coin randomly near the spawn point
 		Instantiate (coin, coinPosition, Quaternion.Euler (new Vector3 (90f, 0, 0)));
 	}
 }
